@@ -2,17 +2,9 @@ using System;
 using GeneXus;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Web;
 using GeneXus.Application;
-using GeneXus.Metadata;
-using GeneXus.Support;
-using GeneXus.Services;
-using GeneXus.Mime;
 using System.Xml.Serialization;
-using GeneXus.Security;
 namespace GeneXus.Programs
 {
 	/// <summary>

@@ -1,0 +1,85 @@
+// Stand-in for the generator's utility classes: strings, numbers, collections and logging, as the
+// project's code calls them.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace GeneXus.Utils
+{
+	public static class StringUtil
+	{
+		/// <summary>Compares as the generated code expects: trailing blanks do not count.</summary>
+		public static int StrCmp( string a, string b )
+		{
+			return string.CompareOrdinal(RTrim(a), RTrim(b));
+		}
+
+		public static string Trim( string s )
+		{
+			return (s ?? "").Trim(' ');
+		}
+
+		public static string RTrim( string s )
+		{
+			return (s ?? "").TrimEnd(' ');
+		}
+
+		public static string LTrim( string s )
+		{
+			return (s ?? "").TrimStart(' ');
+		}
+
+		/// <summary>The number rounded to dec decimals, right-aligned in len characters.</summary>
+		public static string Str( decimal value, int len, int dec )
+		{
+			string s = Math.Round(value, dec, MidpointRounding.AwayFromZero).ToString("F" + dec, CultureInfo.InvariantCulture);
+			if ( s.Length > len )
+				return new string('*', len);
+			return s.PadLeft(len);
+		}
+
+		public static string LTrimStr( decimal value, int len, int dec )
+		{
+			return LTrim(Str(value, len, dec));
+		}
+
+		/// <summary>len characters from the 1-based position start; "" past the end.</summary>
+		public static string Substring( string s, int start, int len )
+		{
+			s = s ?? "";
+			int from = Math.Max(start - 1, 0);
+			if ( from >= s.Length || len <= 0 )
+				return "";
+			return s.Substring(from, Math.Min(len, s.Length - from));
+		}
+	}
+
+	public static class GXUtil
+	{
+		public static void SaveToEventLog( string source, Exception e )
+		{
+			Console.Error.WriteLine(source + ": " + e);
+		}
+	}
+
+	/// <summary>A collection with 1-based items; Add(item, 0) appends, Add(item, n) inserts at n.</summary>
+	public class GxSimpleCollection<T> : List<T>
+	{
+		public void Add( T item, int index )
+		{
+			if ( index <= 0 || index > Count )
+				Add(item);
+			else
+				Insert(index - 1, item);
+		}
+
+		public T Item( int index )
+		{
+			return this[index - 1];
+		}
+	}
+
+	public class GXBaseCollection<T> : GxSimpleCollection<T>
+	{
+	}
+}
