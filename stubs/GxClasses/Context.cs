@@ -20,6 +20,9 @@ namespace GeneXus.Application
 		string GetTheme( );
 		void SetSubmitInitialConfig( IGxContext context );
 		void CloseConnections( );
+		System.Web.HttpContext HttpContext { get; set; }
+		System.Text.StringBuilder OutputBuffer { get; }
+		void WriteHtmlText( string text );
 	}
 
 	public class GxContext : IGxContext
@@ -33,6 +36,16 @@ namespace GeneXus.Application
 		}
 
 		public LocalUtil localUtil { get; private set; }
+		/// <summary>The request a web object runs for; null in a procedure called directly.</summary>
+		public System.Web.HttpContext HttpContext { get; set; }
+		/// <summary>What the page draws, sent to the response when it is flushed.</summary>
+		public System.Text.StringBuilder OutputBuffer { get; } = new System.Text.StringBuilder();
+
+		public void WriteHtmlText( string text )
+		{
+			OutputBuffer.Append(text);
+		}
+
 		public short Gx_err { get; set; }
 		/// <summary>The SQLite file every data store of this context opens.</summary>
 		public string DataStoreFile { get; set; }
@@ -91,10 +104,14 @@ namespace GeneXus.Data.NTier
 	public static class DataStoreUtil
 	{
 		/// <summary>Reads the setting that names the SQLite file (SQLITE_FILE, relative to the
-		/// application's folder) into the context.</summary>
+		/// application's folder) into the context, from the application domain's own configuration
+		/// file: web.config for the site, the program's .config elsewhere.</summary>
 		public static void LoadDataStores( IGxContext context )
 		{
-			string file = ConfigurationManager.AppSettings["SQLITE_FILE"] ?? "gx.db";
+			ExeConfigurationFileMap map = new ExeConfigurationFileMap();
+			map.ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+			KeyValueConfigurationElement setting = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings["SQLITE_FILE"];
+			string file = setting == null ? "gx.db" : setting.Value;
 			context.DataStoreFile = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
 		}
 	}
