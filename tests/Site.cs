@@ -21,6 +21,13 @@ namespace GeneXusPrograms.Tests
 			return Encoding.UTF8.GetString(worker.Reply.Body);
 		}
 
+		/// <summary>The value of the input (or hidden field) with the given id; null when absent.</summary>
+		public static string Value( string html, string id )
+		{
+			Match m = Regex.Match(html, "id=\"" + Regex.Escape(id) + "\"(?: name=\"[^\"]*\")? value=\"([^\"]*)\"");
+			return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
+		}
+
 		/// <summary>The page's event metadata object: each key with its joined text.</summary>
 		public static Dictionary<string, string> Events( string html )
 		{

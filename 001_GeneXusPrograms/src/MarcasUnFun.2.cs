@@ -3,13 +3,10 @@ using GeneXus.Programs;
 using GeneXus.Data;
 using GeneXus.Application;
 using GeneXus.Utils;
-using GeneXus.Metadata;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
 using GeneXus.Encryption;
 using GeneXus.WebControls;
-using GeneXus.XML;
 namespace GeneXus.Programs
 {
    public partial class marcasunfun : GXDataArea , System.Web.SessionState.IRequiresSessionState

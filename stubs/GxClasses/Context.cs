@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
+using System.Text;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Utils;
@@ -23,6 +24,10 @@ namespace GeneXus.Application
 		System.Web.HttpContext HttpContext { get; set; }
 		System.Text.StringBuilder OutputBuffer { get; }
 		void WriteHtmlText( string text );
+		Dictionary<string, string> HiddenFields { get; }
+		string BuildHTMLColor( int color );
+		string PathToRelativeUrl( string path );
+		string GetImageSrcSet( string url );
 	}
 
 	public class GxContext : IGxContext
@@ -44,6 +49,27 @@ namespace GeneXus.Application
 		public void WriteHtmlText( string text )
 		{
 			OutputBuffer.Append(text);
+		}
+
+		/// <summary>The page's hidden fields, written into its form when the form closes.</summary>
+		public Dictionary<string, string> HiddenFields { get; } = new Dictionary<string, string>();
+
+		/// <summary>An RGB colour as an HTML colour; -1 (none) as an empty value.</summary>
+		public string BuildHTMLColor( int color )
+		{
+			return color < 0 ? "\"\"" : "#" + (color & 0xFFFFFF).ToString("X6");
+		}
+
+		/// <summary>A file of the site as a URL relative to the page.</summary>
+		public string PathToRelativeUrl( string path )
+		{
+			return (path ?? "").Replace('\\', '/');
+		}
+
+		/// <summary>An image has one source here: no extra resolutions.</summary>
+		public string GetImageSrcSet( string url )
+		{
+			return "";
 		}
 
 		public short Gx_err { get; set; }
@@ -93,6 +119,52 @@ namespace GeneXus.Application
 				return kind == 2 ? "  " + sep + "  " + sep + "  " : "  " + sep + "  " + sep + "    ";
 			string year = kind == 2 ? date.ToString("yy", CultureInfo.InvariantCulture) : date.ToString("yyyy", CultureInfo.InvariantCulture);
 			return date.ToString("dd", CultureInfo.InvariantCulture) + sep + date.ToString("MM", CultureInfo.InvariantCulture) + sep + year;
+		}
+
+		/// <summary>A number as a picture of Z, 9 and one '.' shows it: a Z shows a leading
+		/// zero as a blank, a 9 always shows its digit; a zero under an all-Z picture is blank.</summary>
+		public string Format( decimal value, string picture )
+		{
+			if ( string.IsNullOrEmpty(picture) )
+				return value.ToString(CultureInfo.InvariantCulture);
+			int point = picture.IndexOf('.');
+			int dec = point < 0 ? 0 : picture.Length - point - 1;
+			if ( value == 0 && picture.IndexOf('9') < 0 )
+				return new string(' ', picture.Length);
+			string digits = Math.Abs(Math.Round(value, dec, MidpointRounding.AwayFromZero)).ToString("F" + dec, CultureInfo.InvariantCulture).Replace(".", "");
+			string intPic = point < 0 ? picture : picture.Substring(0, point);
+			int intLen = digits.Length - dec;
+			if ( intLen > intPic.Length )
+				return new string('*', picture.Length);
+			digits = digits.PadLeft(intPic.Length + dec, '0');
+			StringBuilder sb = new StringBuilder();
+			bool significant = false;
+			for ( int i = 0; i < intPic.Length; i++ )
+			{
+				significant = significant || digits[i] != '0' || intPic[i] == '9';
+				sb.Append(significant ? digits[i] : ' ');
+			}
+			if ( point >= 0 )
+				sb.Append('.').Append(digits.Substring(intPic.Length));
+			string text = sb.ToString();
+			if ( value < 0 )
+			{
+				int first = text.LastIndexOf(' ');
+				text = first >= 0 ? text.Substring(0, first) + "-" + text.Substring(first + 1) : "-" + text;
+			}
+			return text;
+		}
+
+		/// <summary>A text under "@!" is upper case; other pictures leave it as it is.</summary>
+		public string Format( string value, string picture )
+		{
+			return picture == "@!" ? (value ?? "").ToUpperInvariant() : (value ?? "");
+		}
+
+		/// <summary>A date under "99/99/99" is dd/mm/yy, under "99/99/9999" dd/mm/yyyy.</summary>
+		public string Format( DateTime value, string picture )
+		{
+			return DToC(value, picture.Length == 8 ? 2 : 4, "/");
 		}
 	}
 }

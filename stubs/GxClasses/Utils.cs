@@ -38,6 +38,17 @@ namespace GeneXus.Utils
 			return s.PadLeft(len);
 		}
 
+		/// <summary>Str with the given decimal separator (no thousands in these widths).</summary>
+		public static string NToC( decimal value, int len, int dec, string decimalPoint, string thousandSep )
+		{
+			return Str(value, len, dec).Replace(".", decimalPoint);
+		}
+
+		public static string PadL( string s, int len, string fill )
+		{
+			return (s ?? "").PadLeft(len, fill[0]);
+		}
+
 		public static string LTrimStr( decimal value, int len, int dec )
 		{
 			return LTrim(Str(value, len, dec));
@@ -51,6 +62,25 @@ namespace GeneXus.Utils
 			if ( from >= s.Length || len <= 0 )
 				return "";
 			return s.Substring(from, Math.Min(len, s.Length - from));
+		}
+	}
+
+	public static class DateTimeUtil
+	{
+		/// <summary>The weekday's name in the language given ("spa": Spanish; else English).</summary>
+		public static string CDow( DateTime date, string language )
+		{
+			return date.ToString("dddd", CultureInfo.GetCultureInfo(language == "spa" ? "es-ES" : "en-US"));
+		}
+
+		public static int Year( DateTime date )
+		{
+			return date.Year;
+		}
+
+		public static int Month( DateTime date )
+		{
+			return date.Month;
 		}
 	}
 

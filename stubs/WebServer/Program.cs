@@ -84,6 +84,7 @@ namespace GeneXus.WebServer
 	public class Worker : SimpleWorkerRequest
 	{
 		private readonly string verb;
+		private readonly string page;
 		private readonly string contentType;
 		private readonly byte[] body;
 		private readonly MemoryStream output = new MemoryStream();
@@ -94,8 +95,30 @@ namespace GeneXus.WebServer
 			: base(page, query, TextWriter.Null)
 		{
 			this.verb = verb;
+			this.page = page;
 			this.contentType = contentType;
 			this.body = body ?? new byte[0];
+		}
+
+		/// <summary>The whole path is the file: no path info after a folder name.</summary>
+		public override string GetUriPath( )
+		{
+			return "/" + page;
+		}
+
+		public override string GetFilePath( )
+		{
+			return "/" + page;
+		}
+
+		public override string GetPathInfo( )
+		{
+			return "";
+		}
+
+		public override string GetFilePathTranslated( )
+		{
+			return Path.Combine(HttpRuntime.AppDomainAppPath ?? AppDomain.CurrentDomain.BaseDirectory, page);
 		}
 
 		public override string GetHttpVerbName( )
