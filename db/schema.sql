@@ -30,7 +30,7 @@ CREATE TABLE [Cronograma] (
   [CroObserva] VARCHAR(200) NOT NULL DEFAULT '',
   [CroAnio] SMALLINT NOT NULL DEFAULT 0,
   [CroMes] SMALLINT NOT NULL DEFAULT 0,
-  [CroDiaSema] SMALLINT NOT NULL DEFAULT 0,
+  [CroDiaSema] VARCHAR(10) NOT NULL DEFAULT '',
   PRIMARY KEY ([CroFecha], [CroFunId], [CroNroJorn], [CroGHId])
 );
 CREATE TABLE [Marcas] (
@@ -43,4 +43,28 @@ CREATE TABLE [Marcas] (
   [MarHSal2] NUMERIC(5,2) NOT NULL DEFAULT 0,
   [MarObs2] VARCHAR(50) NOT NULL DEFAULT '',
   PRIMARY KEY ([FunId], [MarFecha], [MarNroJornada])
+);
+CREATE TABLE [GrupoHorario] (
+  [GHId] VARCHAR(10) NOT NULL PRIMARY KEY,
+  [GHDesc] VARCHAR(40) NOT NULL DEFAULT '',
+  [HMId] SMALLINT NOT NULL DEFAULT 0
+);
+CREATE TABLE [CentroCosto] (
+  [CCId] VARCHAR(12) NOT NULL PRIMARY KEY,
+  [CCDesc] VARCHAR(40) NOT NULL DEFAULT ''
+);
+-- Numeric parameters by module, name and number (pparln40)
+CREATE TABLE [ParametroLN] (
+  [ParModulo] VARCHAR(20) NOT NULL,
+  [ParNombre] VARCHAR(20) NOT NULL,
+  [ParNro] SMALLINT NOT NULL DEFAULT 0,
+  [ParValor] SMALLINT NOT NULL DEFAULT 0,
+  PRIMARY KEY ([ParModulo], [ParNombre], [ParNro])
+);
+-- Audit trail (pauditoriaw)
+CREATE TABLE [Auditoria] (
+  [AudId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AudFecha] DATETIME NOT NULL,
+  [AudOpcion] SMALLINT NOT NULL,
+  [AudDescripcion] VARCHAR(500) NOT NULL DEFAULT ''
 );
