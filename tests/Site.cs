@@ -21,6 +21,20 @@ namespace GeneXusPrograms.Tests
 			return Encoding.UTF8.GetString(worker.Reply.Body);
 		}
 
+		/// <summary>Posts a drawn page's form back as a browser does, with some fields changed.</summary>
+		public static string Post( IHttpHandler page, string name, string query, string html, params string[] changes )
+		{
+			Dictionary<string, string> form = new Dictionary<string, string>();
+			foreach ( Match m in Regex.Matches(html, "<input type=\"(?:text|hidden)\"[^>]*? (?:id|name)=\"([^\"]+)\"[^>]*? value=\"([^\"]*)\"") )
+				form[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+			foreach ( string change in changes )
+				form[change.Substring(0, change.IndexOf('='))] = change.Substring(change.IndexOf('=') + 1);
+			StringBuilder body = new StringBuilder();
+			foreach ( KeyValuePair<string, string> f in form )
+				body.Append(body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(f.Key)).Append('=').Append(HttpUtility.UrlEncode(f.Value));
+			return Request(page, name, query, body.ToString());
+		}
+
 		/// <summary>The value of the input (or hidden field) with the given id; null when absent.</summary>
 		public static string Value( string html, string id )
 		{

@@ -7,7 +7,6 @@ using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Utils;
-using GeneXus.SQLObjects;
 
 namespace GeneXus.Programs {
    public partial class tcronogramas : GXDataArea, System.Web.SessionState.IRequiresSessionState

@@ -28,6 +28,22 @@ namespace GeneXus.Application
 		string BuildHTMLColor( int color );
 		string PathToRelativeUrl( string path );
 		string GetImageSrcSet( string url );
+		string GetMessage( string id, string language );
+		void setWebReturnParms( Object[] parms );
+		void setWebReturnParmsMetadata( Object[] names );
+		Object[] ReturnParms { get; }
+		Object[] ReturnParmsMetadata { get; }
+		int wjLocDisableFrm { get; set; }
+		int nUserReturn { get; set; }
+		GxAjaxContext httpAjaxContext { get; }
+	}
+
+	/// <summary>Answers to AJAX calls, which this site does not make: nothing to send.</summary>
+	public class GxAjaxContext
+	{
+		public void ajax_rsp_assign_sdt_attri( string prefix, bool ajax, string name, object value )
+		{
+		}
 	}
 
 	public class GxContext : IGxContext
@@ -65,6 +81,38 @@ namespace GeneXus.Application
 		{
 			return (path ?? "").Replace('\\', '/');
 		}
+
+		private static readonly Dictionary<string, string> messages = new Dictionary<string, string>
+		{
+			{ "GXM_mustconfirm", "Confirme los datos ingresados." },
+			{ "GXM_confdelete", "Confirme la eliminación de los datos." },
+		};
+
+		/// <summary>The text of a message id (these are in Spanish); the id itself when unknown.</summary>
+		public string GetMessage( string id, string language )
+		{
+			string text;
+			return messages.TryGetValue(id, out text) ? text : id;
+		}
+
+		/// <summary>What the object answers its caller with, instead of a page, when it ends.</summary>
+		public void setWebReturnParms( Object[] parms )
+		{
+			ReturnParms = parms;
+		}
+
+		public void setWebReturnParmsMetadata( Object[] names )
+		{
+			ReturnParmsMetadata = names;
+		}
+
+		public Object[] ReturnParms { get; private set; } = new Object[0];
+		public Object[] ReturnParmsMetadata { get; private set; } = new Object[0];
+		/// <summary>1: the form is closed once the object has answered.</summary>
+		public int wjLocDisableFrm { get; set; }
+		/// <summary>1: the object has ended and answers its caller.</summary>
+		public int nUserReturn { get; set; }
+		public GxAjaxContext httpAjaxContext { get; } = new GxAjaxContext();
 
 		/// <summary>An image has one source here: no extra resolutions.</summary>
 		public string GetImageSrcSet( string url )

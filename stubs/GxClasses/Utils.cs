@@ -84,8 +84,24 @@ namespace GeneXus.Utils
 		}
 	}
 
+	public static class NumberUtil
+	{
+		/// <summary>The number a text holds, with the given decimal point; 0 when it holds none.</summary>
+		public static decimal Val( string text, string decimalPoint )
+		{
+			decimal value;
+			return decimal.TryParse((text ?? "").Trim().Replace(decimalPoint, "."), NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? value : 0;
+		}
+	}
+
 	public static class GXUtil
 	{
+		/// <summary>A colour as the number an HTML colour #RRGGBB reads.</summary>
+		public static int RGB( int red, int green, int blue )
+		{
+			return (red << 16) | (green << 8) | blue;
+		}
+
 		public static void SaveToEventLog( string source, Exception e )
 		{
 			Console.Error.WriteLine(source + ": " + e);

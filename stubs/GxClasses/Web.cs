@@ -8,6 +8,7 @@ using System.Text;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
+using GeneXus.Utils;
 
 namespace GeneXus.Http
 {
@@ -21,6 +22,9 @@ namespace GeneXus.Http
 		public IGxContext context;
 		protected bool IsMain = true;
 		protected GXWebForm Form = new GXWebForm();
+		protected GxMessageList GX_msglist = new GxMessageList();
+		/// <summary>A transaction's mode: INS, UPD, DLT or DSP.</summary>
+		protected string Gx_mode = "";
 		private readonly List<string> eventKeys = new List<string>();
 		private readonly Dictionary<string, string> eventMetadata = new Dictionary<string, string>();
 		private string[] pars;
@@ -107,6 +111,77 @@ namespace GeneXus.Http
 			context.WriteHtmlText(sb.ToString());
 		}
 
+		protected bool IsIns( )
+		{
+			return Gx_mode == "INS";
+		}
+
+		protected bool IsUpd( )
+		{
+			return Gx_mode == "UPD";
+		}
+
+		protected bool IsDlt( )
+		{
+			return Gx_mode == "DLT";
+		}
+
+		protected bool IsDsp( )
+		{
+			return Gx_mode == "DSP";
+		}
+
+		protected bool IsPost( )
+		{
+			return context.HttpContext.Request.HttpMethod == "POST";
+		}
+
+		/// <summary>A field of the posted form; "" when it was not posted.</summary>
+		protected string cgiGet( string name )
+		{
+			return context.HttpContext.Request.Form[name] ?? "";
+		}
+
+		/// <summary>Pushes a value to the browser in an AJAX answer; a full page draws its fields
+		/// and hidden fields itself, so here there is nothing to send.</summary>
+		protected void AssignAttri( string prefix, bool ajax, string name, string value )
+		{
+		}
+
+		protected void AssignAttri( string prefix, bool ajax, string name, bool value )
+		{
+		}
+
+		/// <summary>Pushes a control property in an AJAX answer; a full page draws the properties
+		/// from the page's own fields.</summary>
+		protected void AssignProp( string prefix, bool ajax, string control, string property, string value, bool send )
+		{
+		}
+
+		/// <summary>Whether a posted value still matches the token the page signed it with.</summary>
+		protected bool CheckSecureSignedToken( string prefix, string value, string token )
+		{
+			return GetSecureSignedToken(prefix, value, context) == token;
+		}
+
+		/// <summary>The request's messages, errors marked as such.</summary>
+		protected void RenderMessages( )
+		{
+			StringBuilder sb = new StringBuilder("<div id=\"gxErrorViewer\">\n");
+			foreach ( KeyValuePair<string, int> m in GX_msglist.Items )
+				sb.Append("<span class=\"").Append(m.Value == 1 ? "ErrorMessages" : "WarningMessages").Append("\">").Append(HttpUtility.HtmlEncode(m.Key)).Append("</span>\n");
+			context.WriteHtmlText(sb.Append("</div>\n").ToString());
+		}
+
+		/// <summary>Answers the caller with the values the object returns, by their names.</summary>
+		protected void RenderReturnParms( )
+		{
+			StringBuilder sb = new StringBuilder("<!DOCTYPE html>\n<html>\n<body>\n<script type=\"text/javascript\">\nvar gxReturnParms = {");
+			for ( int i = 0; i < context.ReturnParms.Length; i++ )
+				sb.Append(i == 0 ? "" : ", ").Append(HttpUtility.JavaScriptStringEncode(Convert.ToString(context.ReturnParmsMetadata[i]), true)).Append(": ").Append(HttpUtility.JavaScriptStringEncode(Convert.ToString(context.ReturnParms[i]), true));
+			context.WriteHtmlText(sb.Append("};\n</script>\n</body>\n</html>\n").ToString());
+		}
+
 		protected bool isAjaxCallMode( )
 		{
 			return false;
@@ -135,16 +210,58 @@ namespace GeneXus.Http
 	}
 }
 
-namespace GeneXus.WebControls
+namespace GeneXus.Utils
 {
+	/// <summary>Draws the page's controls; a control not visible is drawn hidden, one not enabled
+	/// read-only, a back colour of -1 leaves the background alone.</summary>
 	public static class GxWebStd
 	{
 		public static void gx_hidden_field( IGxContext context, string name, string value )
 		{
 			context.HiddenFields[name] = value ?? "";
 		}
+
+		public static void gx_label_ctrl( IGxContext context, string name, string caption, int visible )
+		{
+			context.WriteHtmlText("<span id=\"" + name + "\"" + (visible == 0 ? " style=\"display:none;\"" : "") + ">" + HttpUtility.HtmlEncode(caption) + "</span>\n");
+		}
+
+		public static void gx_single_line_edit( IGxContext context, string name, string value, int visible, int enabled, int backcolor )
+		{
+			string style = (visible == 0 ? "display:none;" : "") + (backcolor == -1 ? "" : "background-color:" + context.BuildHTMLColor(backcolor) + ";");
+			context.WriteHtmlText("<input type=\"text\" id=\"" + name + "\" name=\"" + name + "\" value=\"" + HttpUtility.HtmlAttributeEncode(value ?? "") + "\"" + (style.Length == 0 ? "" : " style=\"" + style + "\"") + (enabled == 0 ? " readonly" : "") + "/>\n");
+		}
+
+		public static void gx_button_ctrl( IGxContext context, string name, string caption, int visible, int enabled )
+		{
+			context.WriteHtmlText("<input type=\"submit\" id=\"" + name + "\" name=\"" + name + "\" value=\"" + HttpUtility.HtmlAttributeEncode(caption) + "\"" + (visible == 0 ? " style=\"display:none;\"" : "") + (enabled == 0 ? " disabled" : "") + "/>\n");
+		}
 	}
 
+	/// <summary>The messages a request gives: type 1 an error, 0 information.</summary>
+	public class GxMessageList
+	{
+		public readonly List<KeyValuePair<string, int>> Items = new List<KeyValuePair<string, int>>();
+
+		public void addItem( string text, string id, int type, string field )
+		{
+			Items.Add(new KeyValuePair<string, int>(text, type));
+		}
+
+		public void addItem( string text, int type, string field )
+		{
+			Items.Add(new KeyValuePair<string, int>(text, type));
+		}
+
+		public void addItem( string text, int type, string field, bool html )
+		{
+			Items.Add(new KeyValuePair<string, int>(text, type));
+		}
+	}
+}
+
+namespace GeneXus.WebControls
+{
 	/// <summary>A grid drawn on the server. Wrapped (1): each row writes its own markup as it is
 	/// sent, the row's cells closing as their controls are added.</summary>
 	public class GXWebGrid
