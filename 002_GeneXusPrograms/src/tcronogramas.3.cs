@@ -45,6 +45,11 @@ namespace GeneXus.Programs
             Process0X93( ) ;
          }
          disable_std_buttons( ) ;
+         if ( context.nUserReturn == 1 )
+         {
+            RenderReturnParms( ) ;
+            return  ;
+         }
          Draw0X93( ) ;
       }
 
@@ -112,6 +117,78 @@ namespace GeneXus.Programs
          if ( StringUtil.StrCmp(AV24CroCCId, GXt_char1) != 0 )
          {
             E160X2( ) ;
+         }
+         /* Confirm: the first press validates and asks for confirmation, the second saves. */
+         if ( ( StringUtil.StrCmp(cgiGet( bttBtn_enter_Internalname), "") != 0 ) && ( AnyError == 0 ) && ! IsDsp( ) )
+         {
+            IsConfirmed = (short)(NumberUtil.Val( cgiGet( "IsConfirmed"), "."));
+            if ( IsConfirmed == 0 )
+            {
+               CONFIRM_0X0( ) ;
+               set_caption( ) ;
+            }
+            else
+            {
+               Save0X93( ) ;
+            }
+         }
+      }
+
+      /// <summary>
+      /// Writes the schedule row from the form's variables (inserts, updates or deletes it as the
+      /// mode says), then runs the After Trn event.
+      /// </summary>
+      protected void Save0X93( )
+      {
+         A385HMId = AV18HMId;
+         A388CroHIng1 = AV11CroHIng1;
+         A389CroHSal1 = AV13CroHSal1;
+         A390CroHIng2 = AV12CroHIng2;
+         A391CroHSal2 = AV14CroHSal2;
+         A387CroHsExtra = AV15CroHsExtras;
+         A1105CroCCId = AV24CroCCId;
+         A1371CroObserva = AV72CroObservaciones;
+         if ( IsDlt( ) )
+         {
+            OnDeleteControls0X93( ) ;
+            /* Using cursor T000X11 */
+            GX_cursor = 9;
+            pr_default.execute(9, new Object[] {A378CroFecha, A379CroFunId, A1104CroNroJorn, A383CroGHId});
+         }
+         else
+         {
+            CheckExtendedTable0X93( ) ;
+            CloseExtendedTableCursors0X93( ) ;
+            if ( AnyError != 0 )
+            {
+               return  ;
+            }
+            if ( IsIns( ) )
+            {
+               /* Using cursor T000X9 */
+               GX_cursor = 7;
+               pr_default.execute(7, new Object[] {A378CroFecha, A379CroFunId, A1104CroNroJorn, A383CroGHId, A385HMId, A388CroHIng1, A389CroHSal1, A390CroHIng2, A391CroHSal2, A387CroHsExtra, A1105CroCCId, A1371CroObserva, A394CroAnio, A393CroMes, A392CroDiaSema});
+            }
+            else
+            {
+               /* Using cursor T000X10 */
+               GX_cursor = 8;
+               pr_default.execute(8, new Object[] {A385HMId, A388CroHIng1, A389CroHSal1, A390CroHIng2, A391CroHSal2, A387CroHsExtra, A1105CroCCId, A1371CroObserva, A378CroFecha, A379CroFunId, A1104CroNroJorn, A383CroGHId});
+            }
+         }
+         if ( pr_default.getStatus(GX_cursor) == 1 )
+         {
+            GX_msglist.addItem("Ya existe un cronograma con esa clave.", "DuplicatePrimaryKey", 1, "");
+            AnyError = 1;
+         }
+         else if ( pr_default.getStatus(GX_cursor) == 101 )
+         {
+            GX_msglist.addItem("No existe el cronograma.", "RecordNotFound", 1, "");
+            AnyError = 1;
+         }
+         if ( AnyError == 0 )
+         {
+            E140X2( ) ;
          }
       }
 
@@ -187,6 +264,7 @@ namespace GeneXus.Programs
          context.WriteHtmlText( "</td></tr>\n</table>\n") ;
          GxWebStd.gx_button_ctrl( context, bttBtn_enter_Internalname, "Confirmar", bttBtn_enter_Visible, bttBtn_enter_Enabled);
          GxWebStd.gx_button_ctrl( context, bttBtnrestc_Internalname, "Restaurar", bttBtnrestc_Visible, 1);
+         GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
          GxWebStd.gx_hidden_field( context, "vHMIDANT", StringUtil.LTrimStr( (decimal)(AV46HMIdAnt), 4, 0));
          GxWebStd.gx_hidden_field( context, "vAUDDESCRIPCION", AV7AudDescripcion);
          GxWebStd.gx_hidden_field( context, "vOCULTASEGUNDAJORNADA", (AV49ocultaSegundaJornada ? "true" : "false"));
@@ -426,6 +504,12 @@ namespace GeneXus.Programs
                }
                , new Object[] {
                T000X8_A380CroFunApe1, T000X8_n380CroFunApe1, T000X8_A381CroFunNom1, T000X8_n381CroFunNom1, T000X8_A384CroGHDesc, T000X8_A386HMDesc, T000X8_A387CroHsExtra, T000X8_n387CroHsExtra, T000X8_A388CroHIng1, T000X8_n388CroHIng1, T000X8_A389CroHSal1, T000X8_n389CroHSal1, T000X8_A390CroHIng2, T000X8_n390CroHIng2, T000X8_A391CroHSal2, T000X8_n391CroHSal2, T000X8_A1106CroCCDesc, T000X8_n1106CroCCDesc, T000X8_A1371CroObserva, T000X8_n1371CroObserva, T000X8_A385HMId, T000X8_n385HMId, T000X8_A1105CroCCId, T000X8_n1105CroCCId
+               }
+               , new Object[] {
+               }
+               , new Object[] {
+               }
+               , new Object[] {
                }
             }
          );
@@ -676,6 +760,7 @@ namespace GeneXus.Programs
       private DateTime[] T000X2_A378CroFecha ;
       private string[] T000X4_A386HMDesc ;
       private string[] T000X7_A1106CroCCDesc ;
+      private int GX_cursor ;
       private IDataStoreProvider pr_default ;
    }
 
@@ -695,6 +780,9 @@ namespace GeneXus.Programs
          ,new ForEachCursor(def[4])
          ,new ForEachCursor(def[5])
          ,new ForEachCursor(def[6])
+         ,new UpdateCursor(def[7])
+         ,new UpdateCursor(def[8])
+         ,new UpdateCursor(def[9])
          };
       }
 
@@ -740,6 +828,46 @@ namespace GeneXus.Programs
             new ParDef("@CroNroJorn",GXType.Int16,1,0) ,
             new ParDef("@CroGHId",GXType.VarChar,10,0)
             };
+            Object[] prmT000X9;
+            prmT000X9 = new Object[] {
+            new ParDef("@CroFecha",GXType.Date,8,0) ,
+            new ParDef("@CroFunId",GXType.Int32,9,0) ,
+            new ParDef("@CroNroJorn",GXType.Int16,1,0) ,
+            new ParDef("@CroGHId",GXType.VarChar,10,0) ,
+            new ParDef("@HMId",GXType.Int16,4,0) ,
+            new ParDef("@CroHIng1",GXType.Decimal,5,2) ,
+            new ParDef("@CroHSal1",GXType.Decimal,5,2) ,
+            new ParDef("@CroHIng2",GXType.Decimal,5,2) ,
+            new ParDef("@CroHSal2",GXType.Decimal,5,2) ,
+            new ParDef("@CroHsExtra",GXType.Decimal,5,2) ,
+            new ParDef("@CroCCId",GXType.VarChar,12,0) ,
+            new ParDef("@CroObserva",GXType.VarChar,200,0) ,
+            new ParDef("@CroAnio",GXType.Int16,4,0) ,
+            new ParDef("@CroMes",GXType.Int16,2,0) ,
+            new ParDef("@CroDiaSema",GXType.VarChar,10,0)
+            };
+            Object[] prmT000X10;
+            prmT000X10 = new Object[] {
+            new ParDef("@HMId",GXType.Int16,4,0) ,
+            new ParDef("@CroHIng1",GXType.Decimal,5,2) ,
+            new ParDef("@CroHSal1",GXType.Decimal,5,2) ,
+            new ParDef("@CroHIng2",GXType.Decimal,5,2) ,
+            new ParDef("@CroHSal2",GXType.Decimal,5,2) ,
+            new ParDef("@CroHsExtra",GXType.Decimal,5,2) ,
+            new ParDef("@CroCCId",GXType.VarChar,12,0) ,
+            new ParDef("@CroObserva",GXType.VarChar,200,0) ,
+            new ParDef("@CroFecha",GXType.Date,8,0) ,
+            new ParDef("@CroFunId",GXType.Int32,9,0) ,
+            new ParDef("@CroNroJorn",GXType.Int16,1,0) ,
+            new ParDef("@CroGHId",GXType.VarChar,10,0)
+            };
+            Object[] prmT000X11;
+            prmT000X11 = new Object[] {
+            new ParDef("@CroFecha",GXType.Date,8,0) ,
+            new ParDef("@CroFunId",GXType.Int32,9,0) ,
+            new ParDef("@CroNroJorn",GXType.Int16,1,0) ,
+            new ParDef("@CroGHId",GXType.VarChar,10,0)
+            };
             def= new CursorDef[] {
                 new CursorDef("T000X2", "SELECT [CroFecha] FROM [Cronograma] WITH (UPDLOCK) WHERE [CroFecha] = @CroFecha AND [CroFunId] = @CroFunId AND [CroNroJorn] = @CroNroJorn AND [CroGHId] = @CroGHId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000X2,1, GxCacheFrequency.OFF ,true,false )
                ,new CursorDef("T000X3", "SELECT [CroHsExtra], [CroHIng1], [CroHSal1], [CroHIng2], [CroHSal2], [CroObserva], [HMId], [CroCCId] FROM [Cronograma] WHERE [CroFecha] = @CroFecha AND [CroFunId] = @CroFunId AND [CroNroJorn] = @CroNroJorn AND [CroGHId] = @CroGHId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000X3,1, GxCacheFrequency.OFF ,true,false )
@@ -748,6 +876,9 @@ namespace GeneXus.Programs
                ,new CursorDef("T000X6", "SELECT [GHDesc] FROM [GrupoHorario] WHERE [GHId] = @CroGHId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000X6,1, GxCacheFrequency.OFF ,true,false )
                ,new CursorDef("T000X7", "SELECT [CCDesc] FROM [CentroCosto] WHERE [CCId] = @CroCCId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000X7,1, GxCacheFrequency.OFF ,true,false )
                ,new CursorDef("T000X8", "SELECT T2.[FunApe1], T2.[FunNom1], COALESCE(T3.[GHDesc], ''), COALESCE(T4.[HMDesc], ''), TM1.[CroHsExtra], TM1.[CroHIng1], TM1.[CroHSal1], TM1.[CroHIng2], TM1.[CroHSal2], T5.[CCDesc], TM1.[CroObserva], TM1.[HMId], TM1.[CroCCId] FROM [Cronograma] TM1 LEFT JOIN [Funcionario] T2 ON T2.[FunId] = TM1.[CroFunId] LEFT JOIN [GrupoHorario] T3 ON T3.[GHId] = TM1.[CroGHId] LEFT JOIN [HorMarca] T4 ON T4.[HMId] = TM1.[HMId] LEFT JOIN [CentroCosto] T5 ON T5.[CCId] = TM1.[CroCCId] WHERE TM1.[CroFecha] = @CroFecha and TM1.[CroFunId] = @CroFunId and TM1.[CroNroJorn] = @CroNroJorn and TM1.[CroGHId] = @CroGHId ORDER BY TM1.[CroFecha], TM1.[CroFunId], TM1.[CroNroJorn], TM1.[CroGHId] ",true, GxErrorMask.GX_NOMASK, false, this,prmT000X8,100, GxCacheFrequency.OFF ,true,false )
+               ,new CursorDef("T000X9", "INSERT INTO [Cronograma]([CroFecha], [CroFunId], [CroNroJorn], [CroGHId], [HMId], [CroHIng1], [CroHSal1], [CroHIng2], [CroHSal2], [CroHsExtra], [CroCCId], [CroObserva], [CroAnio], [CroMes], [CroDiaSema]) VALUES(@CroFecha, @CroFunId, @CroNroJorn, @CroGHId, @HMId, @CroHIng1, @CroHSal1, @CroHIng2, @CroHSal2, @CroHsExtra, @CroCCId, @CroObserva, @CroAnio, @CroMes, @CroDiaSema)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKDUPKEY,prmT000X9)
+               ,new CursorDef("T000X10", "UPDATE [Cronograma] SET [HMId]=@HMId, [CroHIng1]=@CroHIng1, [CroHSal1]=@CroHSal1, [CroHIng2]=@CroHIng2, [CroHSal2]=@CroHSal2, [CroHsExtra]=@CroHsExtra, [CroCCId]=@CroCCId, [CroObserva]=@CroObserva  WHERE [CroFecha] = @CroFecha AND [CroFunId] = @CroFunId AND [CroNroJorn] = @CroNroJorn AND [CroGHId] = @CroGHId", GxErrorMask.GX_NOMASK,prmT000X10)
+               ,new CursorDef("T000X11", "DELETE FROM [Cronograma]  WHERE [CroFecha] = @CroFecha AND [CroFunId] = @CroFunId AND [CroNroJorn] = @CroNroJorn AND [CroGHId] = @CroGHId", GxErrorMask.GX_NOMASK,prmT000X11)
             };
          }
       }

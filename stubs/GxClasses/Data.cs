@@ -242,7 +242,8 @@ namespace GeneXus.Data.NTier
 		}
 	}
 
-	/// <summary>An insert, update or delete: status 101 when no row was touched.</summary>
+	/// <summary>An insert, update or delete: status 101 when no row was touched, 1 when the row's
+	/// key already exists.</summary>
 	public class UpdateCursor : Cursor
 	{
 		public UpdateCursor( CursorDef def ) : base(def)
@@ -251,7 +252,16 @@ namespace GeneXus.Data.NTier
 
 		public override void Execute( IGxDataStore ds, Object[] parms )
 		{
-			Status = Command(ds, parms).ExecuteNonQuery() > 0 ? 0 : 101;
+			try
+			{
+				Status = Command(ds, parms).ExecuteNonQuery() > 0 ? 0 : 101;
+			}
+			catch ( SqliteException e )
+			{
+				if ( e.ErrorCode != SQLiteErrorCode.Constraint )
+					throw;
+				Status = 1;
+			}
 		}
 	}
 
