@@ -57,12 +57,12 @@ namespace GeneXus.Data.NTier
 		}
 	}
 
-	public enum GXType { Int16, Int32, Int64, Number, Decimal, Char, NChar, VarChar, NVarChar, Date, DateTime, DateTime2, Boolean }
+	public enum GXType { Int16, Int32, Decimal, VarChar, Date, DateTime }
 
 	[Flags]
-	public enum GxErrorMask { GX_NOMASK = 0, GX_MASKNOTFOUND = 1, GX_MASKDUPKEY = 2, GX_MASKLOOPLOCK = 4, GX_MASKFOREIGNKEY = 8, GX_ROLLBACKSAVEPOINT = 16 }
+	public enum GxErrorMask { GX_NOMASK = 0, GX_MASKDUPKEY = 2, GX_MASKLOOPLOCK = 4 }
 
-	public enum GxCacheFrequency { OFF = 0, TIME_TO_TIME = 1, HARDLY = 2, ALMOST_NEVER = 3 }
+	public enum GxCacheFrequency { OFF = 0 }
 
 	public class ParDef
 	{
@@ -103,9 +103,7 @@ namespace GeneXus.Data.NTier
 	{
 		short getShort( int id );
 		int getInt( int id );
-		long getLong( int id );
 		decimal getDecimal( int id );
-		string getString( int id, int size );
 		string getVarchar( int id );
 		DateTime getGXDate( int id );
 		DateTime getGXDateTime( int id );
@@ -192,20 +190,9 @@ namespace GeneXus.Data.NTier
 			return wasNull(id) ? 0 : Convert.ToInt32(Value(id), CultureInfo.InvariantCulture);
 		}
 
-		public long getLong( int id )
-		{
-			return wasNull(id) ? 0 : Convert.ToInt64(Value(id), CultureInfo.InvariantCulture);
-		}
-
 		public decimal getDecimal( int id )
 		{
 			return wasNull(id) ? 0 : Convert.ToDecimal(Value(id), CultureInfo.InvariantCulture);
-		}
-
-		/// <summary>A fixed-length character column comes back padded to its size.</summary>
-		public string getString( int id, int size )
-		{
-			return getVarchar(id).PadRight(size);
 		}
 
 		public string getVarchar( int id )

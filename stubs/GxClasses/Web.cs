@@ -267,28 +267,20 @@ namespace GeneXus.WebControls
 	public class GXWebGrid
 	{
 		private readonly IGxContext context;
-		private int wrapped = 1;
+		private readonly int wrapped = 1;
 
 		public GXWebGrid( IGxContext context )
 		{
 			this.context = context;
 		}
 
-		public int RowCount { get; private set; }
-
 		public int GetWrapped( )
 		{
 			return wrapped;
 		}
 
-		public void SetWrapped( int wrapped )
-		{
-			this.wrapped = wrapped;
-		}
-
 		public void AddRow( GXWebRow row )
 		{
-			RowCount++;
 			if ( wrapped == 1 )
 				context.WriteHtmlText("</tr>\n");
 		}
