@@ -71,7 +71,7 @@ namespace GeneXus.Programs
          AV46HMIdAnt = (short)(NumberUtil.Val( cgiGet( "vHMIDANT"), "."));
          AV7AudDescripcion = cgiGet( "vAUDDESCRIPCION");
          AV49ocultaSegundaJornada = (StringUtil.StrCmp(cgiGet( "vOCULTASEGUNDAJORNADA"), "true")==0);
-         GXt_char1 = AV24CroCCId;
+         AV75CroCCIdAnt = AV24CroCCId;
          if ( ! ( IsDsp( ) || IsDlt( ) ) )
          {
             if ( edtavHmid_Enabled != 0 )
@@ -114,7 +114,7 @@ namespace GeneXus.Programs
          {
             E150X2( ) ;
          }
-         if ( StringUtil.StrCmp(AV24CroCCId, GXt_char1) != 0 )
+         if ( StringUtil.StrCmp(AV24CroCCId, AV75CroCCIdAnt) != 0 )
          {
             E160X2( ) ;
          }
@@ -761,6 +761,7 @@ namespace GeneXus.Programs
       private string[] T000X4_A386HMDesc ;
       private string[] T000X7_A1106CroCCDesc ;
       private int GX_cursor ;
+      private string AV75CroCCIdAnt ;
       private IDataStoreProvider pr_default ;
    }
 
