@@ -129,7 +129,7 @@ namespace GeneXus.Application
 			IGxDataStore ds;
 			if ( ! stores.TryGetValue(name, out ds) )
 			{
-				ds = new GxDataStore(name, this);
+				ds = new GxDataStore(this);
 				stores[name] = ds;
 			}
 			return ds;
@@ -228,11 +228,16 @@ namespace GeneXus.Data.NTier
 		/// file: web.config for the site, the program's .config elsewhere.</summary>
 		public static void LoadDataStores( IGxContext context )
 		{
+			context.DataStoreFile = file.Value;
+		}
+
+		/// <summary>Read once per application domain: the file does not change while it runs.</summary>
+		private static readonly Lazy<string> file = new Lazy<string>(() =>
+		{
 			ExeConfigurationFileMap map = new ExeConfigurationFileMap();
 			map.ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
 			KeyValueConfigurationElement setting = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings["SQLITE_FILE"];
-			string file = setting == null ? "gx.db" : setting.Value;
-			context.DataStoreFile = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
-		}
+			return System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, setting == null ? "gx.db" : setting.Value));
+		});
 	}
 }

@@ -12,7 +12,6 @@ namespace GeneXus.Data
 {
 	public interface IGxDataStore
 	{
-		string Name { get; }
 		SqliteConnection Connection { get; }
 		void Close( );
 	}
@@ -25,13 +24,10 @@ namespace GeneXus.Data.NTier
 		private readonly IGxContext context;
 		private SqliteConnection connection;
 
-		public GxDataStore( string name, IGxContext context )
+		public GxDataStore( IGxContext context )
 		{
-			Name = name;
 			this.context = context;
 		}
-
-		public string Name { get; private set; }
 
 		/// <summary>Opened on first use, on the file the context's setting names.</summary>
 		public SqliteConnection Connection
@@ -69,11 +65,9 @@ namespace GeneXus.Data.NTier
 		public ParDef( string name, GXType type, int length, int scale )
 		{
 			Name = name;
-			Type = type;
 		}
 
 		public string Name { get; private set; }
-		public GXType Type { get; private set; }
 	}
 
 	public class CursorDef
@@ -82,9 +76,7 @@ namespace GeneXus.Data.NTier
 
 		public CursorDef( string name, string stmt, bool current, GxErrorMask errMask, bool hold, IDataStoreHelper parent, Object[] parmBinds, short blockSize, GxCacheFrequency cacheFrequency, bool hasNested, bool isForFirst )
 		{
-			Name = name;
 			Sql = TableHint.Replace(stmt, "");
-			Parent = parent;
 			Parameters = parmBinds;
 		}
 
@@ -93,9 +85,7 @@ namespace GeneXus.Data.NTier
 		{
 		}
 
-		public string Name { get; private set; }
 		public string Sql { get; private set; }
-		public IDataStoreHelper Parent { get; private set; }
 		public Object[] Parameters { get; private set; }
 	}
 

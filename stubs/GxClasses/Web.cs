@@ -116,11 +116,6 @@ namespace GeneXus.Http
 			return Gx_mode == "INS";
 		}
 
-		protected bool IsUpd( )
-		{
-			return Gx_mode == "UPD";
-		}
-
 		protected bool IsDlt( )
 		{
 			return Gx_mode == "DLT";
