@@ -53,6 +53,8 @@ namespace GeneXusPrograms.Tests
 			Assert.Equal("8.00", Site.Value(html, "vCROHING1"));
 			Assert.Equal("13.00", Site.Value(html, "vCROHING1C"));
 			Assert.Equal("Tarde", Site.Value(html, "vHMDESCC"));
+			Assert.Equal("Mañana", Site.Value(html, "vHMDESC"));
+			Assert.Equal("Administración", Site.Value(html, "vCROCCDESC"));
 			Assert.Contains("background-color:#DABEA2;", Style(html, "vHMID"));
 			Assert.Contains("background-color:#FFFFFF;", Style(html, "vCROHSEXTRAS"));
 			Assert.DoesNotContain("display:none", Style(html, "vCROCCID"));

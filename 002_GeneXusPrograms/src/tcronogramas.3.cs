@@ -31,17 +31,16 @@ namespace GeneXus.Programs
          AV50pCroCCId = GetNextPar( );
          AV63modo = GetNextPar( );
          AV17GHId = AV10CroGHId;
+         E130X2( ) ;
          if ( ! IsPost( ) )
          {
             standaloneNotModal( ) ;
             standaloneModal( ) ;
             Load0X93( ) ;
-            E130X2( ) ;
          }
          else
          {
             /* The form's properties as the Start event sets them, then the posted state. */
-            E130X2( ) ;
             Process0X93( ) ;
          }
          disable_std_buttons( ) ;
