@@ -31,6 +31,7 @@ namespace GeneXus.WebServer
 
 		static void Serve( Host host, HttpListenerContext ctx )
 		{
+			bool sending = false;
 			try
 			{
 				MemoryStream body = new MemoryStream();
@@ -44,14 +45,24 @@ namespace GeneXus.WebServer
 					if ( h.Key != "Content-Length" && h.Key != "Transfer-Encoding" )
 						ctx.Response.AddHeader(h.Key, h.Value);
 				}
+				sending = true;
 				ctx.Response.OutputStream.Write(reply.Body, 0, reply.Body.Length);
 			}
 			catch ( Exception e )
 			{
 				Console.Error.WriteLine(e);
-				ctx.Response.StatusCode = 500;
+				if ( ! sending )
+					ctx.Response.StatusCode = 500;
 			}
-			ctx.Response.Close();
+			/* A client that has gone ends its own request only. */
+			try
+			{
+				ctx.Response.Close();
+			}
+			catch ( Exception )
+			{
+				ctx.Response.Abort();
+			}
 		}
 	}
 
