@@ -31,6 +31,7 @@ namespace GeneXus.Programs
          AV50pCroCCId = GetNextPar( );
          AV63modo = GetNextPar( );
          AV17GHId = AV10CroGHId;
+         /* The Start event sets the form's properties first; a POST then takes the posted state. */
          E130X2( ) ;
          if ( ! IsPost( ) )
          {
@@ -40,7 +41,6 @@ namespace GeneXus.Programs
          }
          else
          {
-            /* The form's properties as the Start event sets them, then the posted state. */
             Process0X93( ) ;
          }
          disable_std_buttons( ) ;

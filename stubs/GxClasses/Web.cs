@@ -238,19 +238,19 @@ namespace GeneXus.Utils
 	{
 		public readonly List<KeyValuePair<string, int>> Items = new List<KeyValuePair<string, int>>();
 
-		public void addItem( string text, string id, int type, string field )
-		{
-			Items.Add(new KeyValuePair<string, int>(text, type));
-		}
-
 		public void addItem( string text, int type, string field )
 		{
 			Items.Add(new KeyValuePair<string, int>(text, type));
 		}
 
+		public void addItem( string text, string id, int type, string field )
+		{
+			addItem(text, type, field);
+		}
+
 		public void addItem( string text, int type, string field, bool html )
 		{
-			Items.Add(new KeyValuePair<string, int>(text, type));
+			addItem(text, type, field);
 		}
 	}
 }
