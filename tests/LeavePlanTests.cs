@@ -14,6 +14,8 @@ namespace GeneXusPrograms.Tests
 			Assert.Equal(23, events.Count);
 			Assert.All(events.Values, e => Assert.True(Site.IsComplete(e), e));
 			Assert.StartsWith("{handler:'Validv_Gxv14',", events["NULL"]);
+			foreach ( string fld in new[] { "vHOST", "vUSUARIO", "vPWD", "vPWD1" } )
+				Assert.DoesNotContain("fld:'" + fld + "'", html);
 		}
 
 		[Fact]
