@@ -26,6 +26,8 @@ namespace GeneXusPrograms.Tests
 			Assert.Equal(15, events.Count);
 			Assert.All(events.Values, e => Assert.True(Site.IsComplete(e), e));
 			Assert.EndsWith("</html>\n", html);
+			foreach ( string fld in new[] { "vUSUARIO", "vPWD", "vPWD1" } )
+				Assert.DoesNotContain("fld:'" + fld + "'", html);
 		}
 
 		[Fact]
