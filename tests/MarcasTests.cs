@@ -64,6 +64,7 @@ namespace GeneXusPrograms.Tests
 			Assert.Equal("1", Site.Value(html, "vHMIDC_0001"));
 			Assert.NotEmpty(Site.Value(html, "gxhash_vHMHING1C_0001"));
 			Assert.NotEqual(Site.Value(html, "gxhash_vHMHING1C_0001"), Site.Value(html, "gxhash_vHMHING1C_0002"));
+			Assert.Contains("{av:'AV46CroCCIdC',fld:'vCROCCIDC',grid:54,", Site.Events(html)["ENTER"]);
 		}
 
 		[Fact]
