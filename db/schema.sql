@@ -1,4 +1,4 @@
--- The tables the jobs read and write, in their plainest form. Times are decimals HH.MM.
+-- The tables the program reads and writes, in their plainest form. Times are decimals HH.MM.
 CREATE TABLE [HorMarca] (
   [HMId] SMALLINT NOT NULL PRIMARY KEY,
   [HMDesc] VARCHAR(40) NOT NULL DEFAULT '',
