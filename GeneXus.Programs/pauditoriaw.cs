@@ -92,9 +92,6 @@ namespace GeneXus.Programs
 		                        IFieldGetter rslt ,
 		                        Object[] buf )
 		{
-			switch ( cursor )
-			{
-			}
 		}
 	}
 
